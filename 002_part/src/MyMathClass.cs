@@ -1,0 +1,35 @@
+using System;
+
+public class MyMathClass : MarshalByRefObject
+{
+    public int Operacione (double numri)
+    {
+        int result = 1;
+        // Integer arithmetic is unchecked by default, so results wrap silently once they exceed
+        // int range, after only a few iterations.
+        for (int i = 1; i <= numri; i++) result = result + i * result * result - 1;
+        return result;
+        
+    }
+    public int Shuma(double numri)
+    {
+        int result = 0;
+        for (int i = 0; i <= numri; i++)
+        {
+            result += i;
+        }
+        return result;
+
+    }
+    public int Prodhimi(double numri)
+    {
+        int result = 1;
+        for (int i = 1; i <= numri; i++)
+        {
+            // Overflow wraps from 13 onward.
+            result *= i;
+        }
+        return result;
+
+    }
+}
