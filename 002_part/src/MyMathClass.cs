@@ -5,8 +5,6 @@ public class MyMathClass : MarshalByRefObject
     public int Operacione (double numri)
     {
         int result = 1;
-        // Integer arithmetic is unchecked by default, so results wrap silently once they exceed
-        // int range, after only a few iterations.
         for (int i = 1; i <= numri; i++) result = result + i * result * result - 1;
         return result;
         
@@ -26,7 +24,6 @@ public class MyMathClass : MarshalByRefObject
         int result = 1;
         for (int i = 1; i <= numri; i++)
         {
-            // Overflow wraps from 13 onward.
             result *= i;
         }
         return result;
