@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Http;
 using System.Runtime.Remoting;
 
 public class MathServer 
@@ -16,7 +17,7 @@ class Program
     public static int Main()
     {
         // create the http channel
-        System.Runtime.Remoting.Channels.Http.HttpChannel chnl = new System.Runtime.Remoting.Channels.Http.HttpChannel(9050);
+        HttpChannel chnl = new HttpChannel(9050);
         ChannelServices.RegisterChannel(chnl, false);
 
         // register the remote class 
