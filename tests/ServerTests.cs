@@ -27,5 +27,9 @@ public class ServerTests
     [Fact] public void Shuma() => Assert.Equal(55, Call(m => m.Shuma(10)));
     [Fact] public void Prodhimi() => Assert.Equal(120, Call(m => m.Prodhimi(5)));
     [Fact] public void Operacione() => Assert.Equal(2367407, Call(m => m.Operacione(5)));
-    [Fact] public void ProdhimiOverflowThrows() => Assert.Throws<OverflowException>(() => Call(m => m.Prodhimi(13)));
+    [Fact] public void OverflowThrows()
+    {
+        Assert.Throws<OverflowException>(() => Call(m => m.Prodhimi(13)));
+        Assert.Throws<OverflowException>(() => Call(m => m.Operacione(6)));
+    }
 }
